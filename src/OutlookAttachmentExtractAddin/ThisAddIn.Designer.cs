@@ -6,6 +6,20 @@ namespace OutlookAttachmentExtractAddin
     using System;
 
     [DebuggerNonUserCode]
+    [GeneratedCode("Microsoft.VisualStudio.Tools.Office.ProgrammingModel.dll", "12.0.0.0")]
+    public sealed partial class ThisAddIn
+    {
+        internal global::Microsoft.Office.Tools.CustomTaskPaneCollection CustomTaskPanes;
+        internal global::Microsoft.Office.Interop.Outlook.Application Application;
+
+        public ThisAddIn(global::Microsoft.Office.Tools.Outlook.Factory factory, global::System.IServiceProvider serviceProvider) :
+                base(factory, serviceProvider, "AddIn", "ThisAddIn")
+        {
+            Globals.Factory = factory;
+        }
+    }
+
+    [DebuggerNonUserCode]
     internal sealed class WindowFormRegionCollection : FormRegionCollectionBase
     {
         internal FormRegion1 FormRegion1
@@ -76,6 +90,37 @@ namespace OutlookAttachmentExtractAddin
                     global::OutlookAttachmentExtractAddin.Globals._ThisFormRegionCollection = new global::OutlookAttachmentExtractAddin.ThisFormRegionCollection(global::OutlookAttachmentExtractAddin.Globals.ThisAddIn.GetFormRegions());
                 return global::OutlookAttachmentExtractAddin.Globals._ThisFormRegionCollection;
             }
+        }
+    }
+
+    internal sealed partial class Globals
+    {
+        private static global::OutlookAttachmentExtractAddin.ThisAddIn _ThisAddIn;
+
+        private static global::Microsoft.Office.Tools.Outlook.Factory _factory;
+
+        private static global::OutlookAttachmentExtractAddin.ThisRibbonCollection _ThisRibbonCollection;
+
+        private static global::OutlookAttachmentExtractAddin.ThisFormRegionCollection _ThisFormRegionCollection;
+    }
+
+    [DebuggerNonUserCode]
+    [GeneratedCode("Microsoft.VisualStudio.Tools.Office.ProgrammingModel.dll", "12.0.0.0")]
+    internal sealed partial class ThisRibbonCollection : global::Microsoft.Office.Tools.Ribbon.RibbonCollectionBase
+    {
+        internal ThisRibbonCollection(global::Microsoft.Office.Tools.Ribbon.RibbonFactory factory) :
+                base(factory)
+        {
+        }
+    }
+
+    [DebuggerNonUserCode]
+    [GeneratedCode("Microsoft.VisualStudio.Tools.Office.ProgrammingModel.dll", "12.0.0.0")]
+    internal sealed partial class ThisFormRegionCollection : FormRegionCollectionBase
+    {
+        public ThisFormRegionCollection(global::System.Collections.Generic.IList<IFormRegion> formRegions) :
+                base(formRegions)
+        {
         }
     }
 }

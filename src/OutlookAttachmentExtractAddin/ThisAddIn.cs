@@ -18,6 +18,33 @@ namespace OutlookAttachmentExtractAddin
     [System.Security.Permissions.PermissionSet(System.Security.Permissions.SecurityAction.Demand, Name = "FullTrust")]
     public sealed partial class ThisAddIn : Microsoft.Office.Tools.Outlook.OutlookAddInBase
     {
+        internal BackgroundWorker _dirtyWorker;
+        private List<System.Drawing.Image> imageList;
+        private bool stopanimation;
+
+        private void ThisAddIn_Startup(object sender, System.EventArgs e)
+        {
+            _dirtyWorker = new BackgroundWorker();
+            _dirtyWorker.WorkerReportsProgress = true;
+            _dirtyWorker.DoWork += new DoWorkEventHandler(dirtyWorker_DoWork);
+            _dirtyWorker.ProgressChanged += new ProgressChangedEventHandler(dirtyWorker_ProgressChanged);
+            _dirtyWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(dirtyWorker_RunWorkerCompleted);
+
+            imageList = new List<System.Drawing.Image> { Resources._7d9da0d8eb_gif_000, Resources._7d9da0d8eb_gif_001, Resources._7d9da0d8eb_gif_002, Resources._7d9da0d8eb_gif_003, Resources._7d9da0d8eb_gif_004, Resources._7d9da0d8eb_gif_005, Resources._7d9da0d8eb_gif_006, Resources._7d9da0d8eb_gif_007 };
+            stopanimation = false;
+
+            this.Application.NewMail += new Microsoft.Office.Interop.Outlook.ApplicationEvents_11_NewMailEventHandler(ThisApplication_NewMail);
+        }
+
+        protected override object RequestService(Guid serviceGuid)
+        {
+            if (serviceGuid == typeof(Microsoft.Office.Core.IRibbonExtensibility).GUID)
+            {
+                return new Ribbon();
+            }
+            return base.RequestService(serviceGuid);
+        }
+
         public void animateprogress()
         {
             int i = 0;

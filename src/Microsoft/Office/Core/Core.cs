@@ -22,4 +22,26 @@ namespace Microsoft.Office.Core
         [DispId(1)]
         string GetCustomUI([In, MarshalAs(UnmanagedType.BStr)] string RibbonID);
     }
+
+    [ComImport, Guid("000C030E-0000-0000-C000-000000000046"), TypeIdentifier]
+    public interface CommandBarButton
+    {
+        string Caption { [return: MarshalAs(UnmanagedType.BStr)] [DispId(1610874883)] get; }
+    }
+
+    /// <summary>
+    /// Office hands this to the onLoad callback of the ribbon markup.
+    /// </summary>
+    [ComImport, Guid("000C03A7-0000-0000-C000-000000000046"), TypeIdentifier]
+    public interface IRibbonUI
+    {
+    }
+
+    /// <summary>
+    /// Office hands this to each control callback of the ribbon markup.
+    /// </summary>
+    [ComImport, Guid("000C0395-0000-0000-C000-000000000046"), TypeIdentifier]
+    public interface IRibbonControl
+    {
+    }
 }

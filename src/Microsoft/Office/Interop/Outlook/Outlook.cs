@@ -62,4 +62,62 @@ namespace Microsoft.Office.Interop.Outlook
         /// </summary>
         Attachment this[[In, MarshalAs(UnmanagedType.Struct)] object Index] { [DispId(0)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
+
+    [ComImport, Guid("0006302C-0000-0000-C000-000000000046"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeIdentifier]
+    public interface ApplicationEvents_11
+    {
+        [DispId(0xF003)]
+        void NewMail();
+    }
+
+    [ComEventInterface(typeof(ApplicationEvents_11), typeof(ApplicationEvents_11))]
+    [TypeIdentifier("00062fff-0000-0000-c000-000000000046", "Microsoft.Office.Interop.Outlook.ApplicationEvents_11_Event")]
+    public interface ApplicationEvents_11_Event
+    {
+        event ApplicationEvents_11_NewMailEventHandler NewMail;
+    }
+
+    [ComImport, Guid("00063001-0000-0000-C000-000000000046"), TypeIdentifier]
+    public interface Application : ApplicationEvents_11_Event
+    {
+        [DispId(273)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        Explorer ActiveExplorer();
+    }
+
+    [ComImport, Guid("00063003-0000-0000-C000-000000000046"), TypeIdentifier]
+    public interface Explorer
+    {
+        MAPIFolder CurrentFolder { [return: MarshalAs(UnmanagedType.Interface)] [DispId(8449)] get; }
+    }
+
+    [ComImport, Guid("00063040-0000-0000-C000-000000000046"), TypeIdentifier]
+    public interface Folders : IEnumerable
+    {
+    }
+
+    [ComImport, Guid("00063041-0000-0000-C000-000000000046"), TypeIdentifier]
+    public interface Items : IEnumerable
+    {
+        /// <summary>
+        /// Filter is a Jet query such as "[Unread] = true".
+        /// </summary>
+        [DispId(100)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        Items Restrict([In, MarshalAs(UnmanagedType.BStr)] string Filter);
+    }
+
+    [ComImport, Guid("00063034-0000-0000-C000-000000000046"), TypeIdentifier]
+    public interface MailItem
+    {
+        Attachments Attachments { [return: MarshalAs(UnmanagedType.Interface)] [DispId(63509)] get; }
+
+        string SenderName { [return: MarshalAs(UnmanagedType.BStr)] [DispId(3098)] get; }
+
+        string SenderEmailAddress { [return: MarshalAs(UnmanagedType.BStr)] [DispId(3103)] get; }
+
+        string Subject { [return: MarshalAs(UnmanagedType.BStr)] [DispId(55)] get; }
+
+        string EntryID { [return: MarshalAs(UnmanagedType.BStr)] [DispId(61470)] get; }
+    }
 }
