@@ -149,11 +149,11 @@ namespace OutlookHost.Outlook
         public string FileName => part.FileName;
 
         /// <summary>
-        /// The add-in joins folder and name with a backslash, as on Windows.
+        /// The add-in joins folder and name with a backslash, as on Windows; only that one separates.
         /// </summary>
         public void SaveAsFile(string path)
         {
-            using (FileStream stream = File.Create(path.Replace('\\', Path.DirectorySeparatorChar)))
+            using (FileStream stream = File.Create(Path.Combine(path.Split(new[] { '\\' }, 2))))
                 part.Content.DecodeTo(stream);
         }
     }
