@@ -22,7 +22,8 @@ namespace OutlookAttachmentExtractAddin
             argumentType.autoextract = false;
             // A mail has a row for each attachment, so its EntryID may be checked more than once.
             argumentType.mailId = listViewMails.CheckedItems.Cast<ListViewItem>().Select(item => item.SubItems[4].Text).Distinct().ToList();
-            Globals.ThisAddIn._dirtyWorker.RunWorkerAsync(argumentType);
+            if (!Globals.ThisAddIn._dirtyWorker.IsBusy)
+                Globals.ThisAddIn._dirtyWorker.RunWorkerAsync(argumentType);
             Close();
         }
     }

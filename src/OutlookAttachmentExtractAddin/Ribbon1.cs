@@ -53,8 +53,8 @@ namespace OutlookAttachmentExtractAddin
             // here.
             if (this.toggleButtonAdvanced.Checked)
             {
-                Form form2 = new Form2();
-                form2.ShowDialog();
+                using (Form form2 = new Form2())
+                    form2.ShowDialog();
             }
             else
             {
@@ -70,21 +70,23 @@ namespace OutlookAttachmentExtractAddin
                     // this path selects by status rather than by message id.
                     argumentType.autoextract = false;
                     // The worker runs on a background thread, so it gets the filter as plain
-                    // values rather than reading ribbon controls itself.
-                    Globals.ThisAddIn._dirtyWorker.RunWorkerAsync(argumentType);
+                    // values rather than reading ribbon controls itself. A click during a run starts
+                    // nothing.
+                    if (!Globals.ThisAddIn._dirtyWorker.IsBusy)
+                        Globals.ThisAddIn._dirtyWorker.RunWorkerAsync(argumentType);
                 }
                 else
                 {
-                    Form form1 = new Form1();
-                    form1.ShowDialog();
+                    using (Form form1 = new Form1())
+                        form1.ShowDialog();
                 }
             }
         }
 
         private void btn_setpath_Click(object sender, RibbonControlEventArgs e)
         {
-            Form form1 = new Form1();
-            form1.ShowDialog();
+            using (Form form1 = new Form1())
+                form1.ShowDialog();
         }
 
         private void toggleButtonAdvanced_Click(object sender, RibbonControlEventArgs e)

@@ -73,7 +73,7 @@ namespace OutlookAttachmentExtractAddin
             Globals.Ribbons.Ribbon1.button1.Enabled = false;
 
             this.stopanimation = true;
-            this.animateprogress();
+            new Thread(this.animateprogress) { IsBackground = true }.Start();
         }
 
         private void dirtyWorker_DoWork(object sender, DoWorkEventArgs e)
@@ -151,12 +151,12 @@ namespace OutlookAttachmentExtractAddin
                                 {
                                     if (savefiles && mailId != null && mailId.Contains(mailItem.EntryID))
                                     {
-                                        mailItem.Attachments[i].SaveAsFile(GetAttachmentSavePath(mailItem.Attachments[i].FileName));
+                                        mailItem.Attachments[i].SaveAsFile(GetAttachmentSavePath(mailItem.Attachments[i].FileName, mailItem.EntryID + "/" + i));
 
                                     }
                                     else if (savefiles && mailId == null) {
 
-                                        mailItem.Attachments[i].SaveAsFile(GetAttachmentSavePath(mailItem.Attachments[i].FileName));
+                                        mailItem.Attachments[i].SaveAsFile(GetAttachmentSavePath(mailItem.Attachments[i].FileName, mailItem.EntryID + "/" + i));
                                     }
                                    
 
@@ -169,13 +169,13 @@ namespace OutlookAttachmentExtractAddin
                         {
                             if (savefiles && mailId != null && mailId.Contains(mailItem.EntryID))
                             {
-                                mailItem.Attachments[i].SaveAsFile(GetAttachmentSavePath(mailItem.Attachments[i].FileName));
+                                mailItem.Attachments[i].SaveAsFile(GetAttachmentSavePath(mailItem.Attachments[i].FileName, mailItem.EntryID + "/" + i));
 
                             }
                             else if (savefiles && mailId == null)
                             {
 
-                                mailItem.Attachments[i].SaveAsFile(GetAttachmentSavePath(mailItem.Attachments[i].FileName));
+                                mailItem.Attachments[i].SaveAsFile(GetAttachmentSavePath(mailItem.Attachments[i].FileName, mailItem.EntryID + "/" + i));
                             }
                           
                             lstView.Items.Add(new ListViewItem(new string[] { mailItem.SenderName, mailItem.SenderEmailAddress, mailItem.Subject, Getattachmentsnames((Microsoft.Office.Interop.Outlook.MailItem)mailItem), mailItem.EntryID }));
@@ -198,14 +198,26 @@ namespace OutlookAttachmentExtractAddin
             return attachmentsnames;
         }
 
-        private static string GetAttachmentSavePath(string fileName)
+        // The path each saved attachment got: another attachment of the same name gets a numbered one.
+        private static readonly Dictionary<string, string> savedAttachments = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+
+        private static string GetAttachmentSavePath(string fileName, string attachmentId)
         {
             string name = Path.GetFileName(fileName);
             if (string.IsNullOrEmpty(name) || name == "." || name == "..")
             {
                 throw new IOException("Cannot save attachment with file name '" + fileName + "'.");
             }
-            return Properties.Settings.Default.savepath + "\\" + name;
+            string path = Properties.Settings.Default.savepath + "\\" + name;
+            lock (savedAttachments)
+            {
+                for (int n = 1; savedAttachments.TryGetValue(path, out string owner) && owner != attachmentId; n++)
+                {
+                    path = Properties.Settings.Default.savepath + "\\" + Path.GetFileNameWithoutExtension(name) + " (" + n + ")" + Path.GetExtension(name);
+                }
+                savedAttachments[path] = attachmentId;
+            }
+            return path;
         }
         public void Getallattachments(string mailstatus, bool extractautomatic, List<string> mailId)
         {
@@ -219,8 +231,8 @@ namespace OutlookAttachmentExtractAddin
                     int itemc;
                     if (mailId != null)
                     {
-                        ProcessFolderForListView(selectedFolder, mailstatus, new ListView(), true, mailId);
-                        itemc = mailId.Count;
+                        var lstview = ProcessFolderForListView(selectedFolder, mailstatus, new ListView(), true, mailId);
+                        itemc = lstview.Items.Cast<ListViewItem>().Count(row => mailId.Contains(row.SubItems[4].Text));
                     } else
                     {
                         var lstview = ProcessFolderForListView(selectedFolder, mailstatus, new ListView(), true, null);
@@ -269,8 +281,8 @@ namespace OutlookAttachmentExtractAddin
 
                     MessageBox.Show("Output Directory not set!", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 
-                    Form f1 = new Form1();
-                    f1.ShowDialog();
+                    using (Form f1 = new Form1())
+                        f1.ShowDialog();
                 }
            
 

@@ -17,7 +17,7 @@ namespace OutlookAttachmentExtractAddin.Tests
 {
     /// <summary>
     /// Loads the add-in once, as the host does, over a Maildir of three mails: one read, one unread
-    /// in new/, one read in a subfolder.
+    /// in new/, one read in a subfolder, whose notes.txt the first mail has too.
     /// </summary>
     public class AddInFixture
     {
@@ -30,7 +30,7 @@ namespace OutlookAttachmentExtractAddin.Tests
             Output = Path.Combine(Maildir, "output");
             Mail(Path.Combine(Maildir, "cur", "1001.test:2,S"), "Alice <alice@example.org>", "report.pdf", "notes.txt");
             Mail(Path.Combine(Maildir, "new", "1002.test"), "Bob <bob@example.org>", "photo.png");
-            Mail(Path.Combine(Maildir, "Sub", "cur", "2001.test:2,S"), "Eve <eve@example.org>", "price$list.txt");
+            Mail(Path.Combine(Maildir, "Sub", "cur", "2001.test:2,S"), "Eve <eve@example.org>", "price$list.txt", "notes.txt");
             Settings.Default.savepath = Output;
             Settings.Default.extenstion = null;
             Host = new Host(Maildir);
@@ -96,9 +96,14 @@ namespace OutlookAttachmentExtractAddin.Tests
         [Fact]
         public void Quick_extract_saves_the_attachments_of_the_folder_and_its_subfolders()
         {
-            Globals.ThisAddIn._dirtyWorker.RunWorkerAsync(new ArgumentType { mailstatus = Ribbon.comboBoxMailStatus.Text, autoextract = true });
+            // The worker waits for the settings' lock, so it is still busy when the button is clicked.
+            lock (Settings.Default)
+            {
+                Globals.ThisAddIn._dirtyWorker.RunWorkerAsync(new ArgumentType { mailstatus = Ribbon.comboBoxMailStatus.Text, autoextract = true });
+                Ribbon.button1.PerformClick();
+            }
             Until(() => !Globals.ThisAddIn._dirtyWorker.IsBusy && Ribbon.button1.Enabled);
-            Assert.Equal(new[] { "notes.txt", "photo.png", "price$list.txt", "report.pdf" }, Saved);
+            Assert.Equal(new[] { "notes (1).txt", "notes.txt", "photo.png", "price$list.txt", "report.pdf" }, Saved);
             Assert.Equal("content of photo.png", File.ReadAllText(Path.Combine(fixture.Output, "photo.png")).Trim());
         }
 
@@ -118,7 +123,7 @@ namespace OutlookAttachmentExtractAddin.Tests
         public void Advanced_form_lists_the_mails_and_the_checked_ones_are_extracted()
         {
             var list = (ListView)new Form2().Controls["listViewMails"];
-            Assert.Equal(new[] { "1001.test", "1001.test", "1002.test", "2001.test" }, list.Items.Cast<ListViewItem>().Select(item => item.SubItems[4].Text).OrderBy(id => id));
+            Assert.Equal(new[] { "1001.test", "1001.test", "1002.test", "2001.test", "2001.test" }, list.Items.Cast<ListViewItem>().Select(item => item.SubItems[4].Text).OrderBy(id => id));
             Assert.True(list.CheckBoxes);
             Call("Getallattachments", "All", true, new List<string> { "1002.test" });
             Assert.Equal(new[] { "photo.png" }, Saved);
