@@ -65,7 +65,7 @@ namespace OutlookAttachmentExtractAddin
             this.stopanimation = false;
 
             Globals.Ribbons.Ribbon1.button1.Enabled = true;
-            Globals.Ribbons.Ribbon1.button1.Image = Resources.paperclip_4x; ;
+            Globals.Ribbons.Ribbon1.button1.Image = Resources.paperclip_4x;
         }
 
         private void dirtyWorker_ProgressChanged(object sender, ProgressChangedEventArgs e)
@@ -95,7 +95,7 @@ namespace OutlookAttachmentExtractAddin
             {
                 
 
-                Microsoft.Office.Interop.Outlook.MAPIFolder selectedFolder = this.Application.ActiveExplorer().CurrentFolder as Microsoft.Office.Interop.Outlook.MAPIFolder;
+                Microsoft.Office.Interop.Outlook.MAPIFolder selectedFolder = this.Application.ActiveExplorer().CurrentFolder;
                 ProcessFolderForListView(selectedFolder, "Unread", new ListView(), true,null);
 
             }
@@ -105,8 +105,7 @@ namespace OutlookAttachmentExtractAddin
 
         public Microsoft.Office.Interop.Outlook.MAPIFolder Getselectedfolder()
         {
-            Microsoft.Office.Interop.Outlook.MAPIFolder selectedFolder = this.Application.ActiveExplorer().CurrentFolder as Microsoft.Office.Interop.Outlook.MAPIFolder;
-            return selectedFolder;
+            return this.Application.ActiveExplorer().CurrentFolder;
 
 
         }
@@ -160,7 +159,7 @@ namespace OutlookAttachmentExtractAddin
                                     }
                                    
 
-                                    lstView.Items.Add(new ListViewItem(new string[] { mailItem.SenderName, mailItem.SenderEmailAddress, mailItem.Subject, Getattachmentsnames((Microsoft.Office.Interop.Outlook.MailItem)mailItem), mailItem.EntryID }));
+                                    lstView.Items.Add(new ListViewItem(new string[] { mailItem.SenderName, mailItem.SenderEmailAddress, mailItem.Subject, Getattachmentsnames(mailItem), mailItem.EntryID }));
 
                                 }
                             }
@@ -178,7 +177,7 @@ namespace OutlookAttachmentExtractAddin
                                 mailItem.Attachments[i].SaveAsFile(GetAttachmentSavePath(mailItem.Attachments[i].FileName, mailItem.EntryID + "/" + i));
                             }
                           
-                            lstView.Items.Add(new ListViewItem(new string[] { mailItem.SenderName, mailItem.SenderEmailAddress, mailItem.Subject, Getattachmentsnames((Microsoft.Office.Interop.Outlook.MailItem)mailItem), mailItem.EntryID }));
+                            lstView.Items.Add(new ListViewItem(new string[] { mailItem.SenderName, mailItem.SenderEmailAddress, mailItem.Subject, Getattachmentsnames(mailItem), mailItem.EntryID }));
 
                         }
 
@@ -224,7 +223,7 @@ namespace OutlookAttachmentExtractAddin
             if (Directory.Exists(Properties.Settings.Default.savepath))
             {
 
-                Microsoft.Office.Interop.Outlook.MAPIFolder selectedFolder = this.Application.ActiveExplorer().CurrentFolder as Microsoft.Office.Interop.Outlook.MAPIFolder;
+                Microsoft.Office.Interop.Outlook.MAPIFolder selectedFolder = this.Application.ActiveExplorer().CurrentFolder;
 
                 try
                 {
