@@ -78,10 +78,10 @@ namespace OutlookAttachmentExtractAddin
 
         private void dirtyWorker_DoWork(object sender, DoWorkEventArgs e)
         {
-            var util = (ArgumentType)e.Argument;
+            var argument = (ArgumentType)e.Argument;
 
             this._dirtyWorker.ReportProgress(1);
-            Globals.ThisAddIn.Getallattachments(util.mailstatus,util.autoextract,util.mailId);
+            Globals.ThisAddIn.Getallattachments(argument.mailstatus,argument.autoextract,argument.mailId);
 
 
         }
@@ -188,9 +188,9 @@ namespace OutlookAttachmentExtractAddin
             return lstView;
         }
 
-        public string Getattachmentsnames(Microsoft.Office.Interop.Outlook.MailItem newEmail)
+        public string Getattachmentsnames(Microsoft.Office.Interop.Outlook.MailItem mailItem)
         {
-            string attachmentsnames = newEmail.Attachments.Cast<Microsoft.Office.Interop.Outlook.Attachment>()
+            string attachmentsnames = mailItem.Attachments.Cast<Microsoft.Office.Interop.Outlook.Attachment>()
 .Aggregate("", (current, attachment) => current + "," + attachment.FileName);
 
             attachmentsnames = attachmentsnames.Substring(1, attachmentsnames.Length - 1);
